@@ -25,9 +25,7 @@ public class GameManager : MonoBehaviour
             // scored.
             CancelInvoke("Spawn");
         }
-        if (Input.GetMouseButton(0)){
-            // GetMouseButton is true every held frame, so holding the button replays the sound
-            // each frame.
+        if (Input.GetMouseButtonDown(0)){
             GetComponent<AudioSource>().Play();
         }
     }

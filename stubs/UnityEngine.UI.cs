@@ -1,0 +1,7 @@
+// A plain stand-in for Unity's UI.
+namespace UnityEngine.UI;
+
+public class Text
+{
+    public string text;
+}
